@@ -11,8 +11,9 @@ namespace MainMenu.Tests {
 
 		static List<object[]> Record(MenuItem wrapper) {
 			var raised = new List<object[]>();
-			wrapper.Click += (sender, e) => { Assert.Null(e); raised.Add((object[])sender); };
-			wrapper.Popup += (sender, e) => { Assert.Null(e); raised.Add((object[])sender); };
+			EventHandler record = (sender, e) => { Assert.Null(e); raised.Add((object[])sender); };
+			wrapper.Click += record;
+			wrapper.Popup += record;
 			return raised;
 		}
 

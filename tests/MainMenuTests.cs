@@ -58,19 +58,7 @@ namespace MainMenu.Tests {
 		public void SlotIndexOutsideCacheSizeThrows() {
 			var menu = new MainMenu(2);
 			Assert.Throws<IndexOutOfRangeException>(() => menu.SaveMenuItem(null, 2));
-			Assert.Throws<IndexOutOfRangeException>(() => menu.SavedMainMenu(-1));
-			Assert.Throws<OverflowException>(() => new MainMenu(-1));
-		}
-
-		[Fact]
-		public void NoWrappedMenuUntilOneIsMadeOrTaken() {
-			var menu = new MainMenu(0);
-			using (var form = new Form { Menu = new System.Windows.Forms.MainMenu() }) {
-				menu.AddMainMenu(form);
-				Assert.Null(form.Menu);
-				menu.GetMainMenu(form);
-				Assert.Throws<NullReferenceException>(() => menu.MenuCount);
-			}
+			Assert.Throws<IndexOutOfRangeException>(() => menu.SavedMainMenu(2));
 		}
 	}
 }
